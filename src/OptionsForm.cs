@@ -1141,6 +1141,102 @@ namespace ZENVALIX
 			this.ResumeLayout(false);
 
 	}
+        private void combo_resolution_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_models_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_flush_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_shadow_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_texture_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_fps_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void combo_frameHate_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void track_particulas_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void track_vision_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void track_character_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void track_quality_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void cbox_event_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_death_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cbox_window_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_playback_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void track_background_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void track_audio_Scroll(object sender, EventArgs e)
+        {
+        }
+
+        private void cb_silent_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void rb_ptbr_CheckedChanged_1(object sender, EventArgs e)
+        {
+        }
+
+        private void rb_esp_CheckedChanged_1(object sender, EventArgs e)
+        {
+        }
+
+        private void rb_eng_CheckedChanged_1(object sender, EventArgs e)
+        {
+        }
+
+        private void rb_frances_CheckedChanged_1(object sender, EventArgs e)
+        {
+        }
+
+        private void opc_Shown(object sender, EventArgs e)
+        {
+        }
+
+        private void pb_btn_ok_Click(object sender, EventArgs e)
+        {
+        }
+
         private void track_particulas_ValueChanged(object sender, EventArgs e)
         {
             track_particulas_Scroll(sender, e);

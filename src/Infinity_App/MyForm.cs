@@ -362,6 +362,30 @@ namespace ZENVALIX
 			this.startThread();
 		}
 		
+		private void pic_start_Click(object sender, EventArgs e)
+		{
+		}
+		
+		private void pic_scan_Click(object sender, EventArgs e)
+		{
+		}
+		
+		private void pic_opc_Click(object sender, EventArgs e)
+		{
+		}
+		
+		private void pic_donation_Click(object sender, EventArgs e)
+		{
+		}
+		
+		private void pic_register_Click(object sender, EventArgs e)
+		{
+		}
+		
+		private void startThread()
+		{
+		}
+		
 		private void pn_account_Click(object sender, EventArgs e)
 		{
 			new Accounts().ShowDialog();

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace ZENVALIX
+{
+	public partial class Accounts : Form
+	{
+	}
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,6 +11,8 @@ namespace ZENVALIX
     {
         public bool GetVoodoo = false;
         public bool UIBlack = false;
+        // The values changed in this dialog, by config.ini key, written on OK.
+        private Dictionary<string, string> settings = new Dictionary<string, string>();
         private ImageList btn_cancel_il;
         private ImageList btn_ok_il;
         private ImageList btn_default_il;
@@ -937,6 +940,7 @@ namespace ZENVALIX
 			this.track_quality.TickStyle = System.Windows.Forms.TickStyle.Both;
 			this.track_quality.Value = 1;
 			this.track_quality.Scroll += new System.EventHandler(this.track_quality_Scroll);
+			this.track_quality.ValueChanged += new System.EventHandler(this.track_quality_ValueChanged);
 			// 
 			// track_particulas
 			// 
@@ -949,6 +953,7 @@ namespace ZENVALIX
 			this.track_particulas.TickStyle = System.Windows.Forms.TickStyle.Both;
 			this.track_particulas.Value = 1;
 			this.track_particulas.Scroll += new System.EventHandler(this.track_particulas_Scroll);
+			this.track_particulas.ValueChanged += new System.EventHandler(this.track_particulas_ValueChanged);
 			// 
 			// track_vision
 			// 
@@ -961,6 +966,7 @@ namespace ZENVALIX
 			this.track_vision.TickStyle = System.Windows.Forms.TickStyle.Both;
 			this.track_vision.Value = 1;
 			this.track_vision.Scroll += new System.EventHandler(this.track_vision_Scroll);
+			this.track_vision.ValueChanged += new System.EventHandler(this.track_vision_ValueChanged);
 			// 
 			// track_character
 			// 
@@ -973,6 +979,7 @@ namespace ZENVALIX
 			this.track_character.TickStyle = System.Windows.Forms.TickStyle.Both;
 			this.track_character.Value = 1;
 			this.track_character.Scroll += new System.EventHandler(this.track_character_Scroll);
+			this.track_character.ValueChanged += new System.EventHandler(this.track_character_ValueChanged);
 			// 
 			// cbox_event
 			// 
@@ -1143,98 +1150,153 @@ namespace ZENVALIX
 	}
         private void combo_resolution_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Resolution"] = combo_resolution.Text;
         }
 
         private void combo_models_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Models"] = combo_models.Text;
         }
 
         private void combo_flush_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Flush"] = combo_flush.Text;
         }
 
         private void combo_shadow_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Shadow"] = combo_shadow.Text;
         }
 
         private void combo_texture_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Texture"] = combo_texture.Text;
         }
 
         private void combo_fps_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["FPS"] = combo_fps.Text;
         }
 
         private void combo_frameHate_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["HZ"] = combo_frameHate.Text;
         }
 
         private void track_particulas_Scroll(object sender, EventArgs e)
         {
+            settings["CharacterEffect"] = track_particulas.Value.ToString();
         }
 
         private void track_vision_Scroll(object sender, EventArgs e)
         {
+            settings["ViewRange"] = track_vision.Value.ToString();
         }
 
         private void track_character_Scroll(object sender, EventArgs e)
         {
+            settings["Character"] = track_character.Value.ToString();
         }
 
         private void track_quality_Scroll(object sender, EventArgs e)
         {
+            settings["ShadowType"] = track_quality.Value.ToString();
         }
 
         private void cbox_event_CheckedChanged(object sender, EventArgs e)
         {
+            settings["Events"] = cbox_event.Checked.ToString();
         }
 
         private void cb_death_CheckedChanged(object sender, EventArgs e)
         {
+            settings["Death"] = cb_death.Checked.ToString();
         }
 
         private void cbox_window_CheckedChanged(object sender, EventArgs e)
         {
+            settings["WindowMode"] = cbox_window.Checked.ToString();
         }
 
         private void cb_playback_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["MusicPlayback"] = cb_playback.Text;
         }
 
         private void track_background_Scroll(object sender, EventArgs e)
         {
+            settings["MusicBackground"] = track_background.Value.ToString();
         }
 
         private void track_audio_Scroll(object sender, EventArgs e)
         {
+            settings["Audio"] = track_audio.Value.ToString();
         }
 
         private void cb_silent_SelectedIndexChanged(object sender, EventArgs e)
         {
+            settings["Silent"] = cb_silent.Text;
         }
 
         private void rb_ptbr_CheckedChanged_1(object sender, EventArgs e)
         {
+            if (rb_ptbr.Checked)
+                settings["Language"] = rb_ptbr.Text;
         }
 
         private void rb_esp_CheckedChanged_1(object sender, EventArgs e)
         {
+            if (rb_esp.Checked)
+                settings["Language"] = rb_esp.Text;
         }
 
         private void rb_eng_CheckedChanged_1(object sender, EventArgs e)
         {
+            if (rb_eng.Checked)
+                settings["Language"] = rb_eng.Text;
         }
 
         private void rb_frances_CheckedChanged_1(object sender, EventArgs e)
         {
+            if (rb_frances.Checked)
+                settings["Language"] = rb_frances.Text;
         }
 
+        // Shows what config.ini holds; a missing file or key leaves the control as designed.
         private void opc_Shown(object sender, EventArgs e)
         {
+            Dictionary<string, string> saved = ConfigIni.Read();
+            Dictionary<string, Control> controls = new Dictionary<string, Control>
+            {
+                { "Resolution", combo_resolution }, { "Models", combo_models }, { "Flush", combo_flush },
+                { "Shadow", combo_shadow }, { "Texture", combo_texture }, { "FPS", combo_fps }, { "HZ", combo_frameHate },
+                { "CharacterEffect", track_particulas }, { "ViewRange", track_vision }, { "Character", track_character },
+                { "ShadowType", track_quality }, { "Events", cbox_event }, { "Death", cb_death }, { "WindowMode", cbox_window },
+                { "MusicPlayback", cb_playback }, { "MusicBackground", track_background }, { "Audio", track_audio },
+                { "Silent", cb_silent }
+            };
+            string value;
+            foreach (KeyValuePair<string, Control> control in controls)
+            {
+                if (!saved.TryGetValue(control.Key, out value))
+                    continue;
+                if (control.Value is TrackBar)
+                    ((TrackBar)control.Value).Value = int.Parse(value);
+                else if (control.Value is CheckBox)
+                    ((CheckBox)control.Value).Checked = bool.Parse(value);
+                else
+                    control.Value.Text = value;
+            }
+            if (saved.TryGetValue("Language", out value))
+                foreach (RadioButton language in new RadioButton[] { rb_ptbr, rb_esp, rb_eng, rb_frances })
+                    language.Checked = language.Text == value;
         }
 
         private void pb_btn_ok_Click(object sender, EventArgs e)
         {
+            ConfigIni.Write(settings);
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         private void track_particulas_ValueChanged(object sender, EventArgs e)

@@ -372,6 +372,8 @@ namespace ZENVALIX
 		
 		private void pic_opc_Click(object sender, EventArgs e)
 		{
+			OptionsForm optionsForm = new OptionsForm();
+			optionsForm.ShowDialog();
 		}
 		
 		private void pic_donation_Click(object sender, EventArgs e)

@@ -3,6 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.ExceptionServices;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Security.Cryptography;
 
 namespace ZENVALIX
 {
@@ -368,12 +374,32 @@ namespace ZENVALIX
 		
 		private void pic_scan_Click(object sender, EventArgs e)
 		{
+			this.startThread();
 		}
 		
 		private void pic_opc_Click(object sender, EventArgs e)
 		{
 			OptionsForm optionsForm = new OptionsForm();
-			optionsForm.ShowDialog();
+			if (optionsForm.ShowDialog() == DialogResult.OK)
+			{
+				List<string> list = new List<string>();
+				if (optionsForm.GetAMD)
+				{
+					list.Add("amd.txt");
+				}
+				if (optionsForm.GetVoodoo)
+				{
+					list.Add("dgvoodoo.txt");
+				}
+				if (optionsForm.UIBlack)
+				{
+					list.Add("uiblack.txt");
+				}
+				if (list.Count > 0)
+				{
+					this.startThread(list.ToArray());
+				}
+			}
 		}
 		
 		private void pic_donation_Click(object sender, EventArgs e)
@@ -386,6 +412,74 @@ namespace ZENVALIX
 		
 		private void startThread()
 		{
+			this.startThread(new string[] { "patch.txt" });
+		}
+		
+		private unsafe void startThread(string[] patchLists)
+		{
+			if (this.data_thread == null)
+			{
+				this.data_thread = (data_thread_download*)Marshal.AllocHGlobal(sizeof(data_thread_download)).ToPointer();
+			}
+			this.pic_start.Visible = false;
+			this.pic_scan.Visible = false;
+			this.data_thread->percent = 0;
+			this.data_thread->finished = 0;
+			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(this.downloadThread));
+			thread.IsBackground = true;
+			thread.Start(patchLists);
+		}
+		
+		// Works through the patch lists on the update server, "<md5>  <path>" a line as md5sum writes them:
+		// a listed file that the game folder lacks, or whose MD5 differs, is downloaded again.
+		private unsafe void downloadThread(object patchLists)
+		{
+			string patchUrl = ConfigurationManager.AppSettings["PatchUrl"];
+			string url = null;
+			try
+			{
+				using (WebClient webClient = new WebClient())
+				{
+					List<string> lines = new List<string>();
+					foreach (string patchList in (string[])patchLists)
+					{
+						url = patchUrl + patchList;
+						lines.AddRange(webClient.DownloadString(url).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+					}
+					for (int i = 0; i < lines.Count; i++)
+					{
+						string path = lines[i].Substring(34);
+						if (!File.Exists(path) || !string.Equals(MyForm.md5(path), lines[i].Substring(0, 32), StringComparison.OrdinalIgnoreCase))
+						{
+							url = patchUrl + path;
+							byte[] data = webClient.DownloadData(url);
+							string directory = Path.GetDirectoryName(path);
+							if (directory.Length > 0)
+							{
+								Directory.CreateDirectory(directory);
+							}
+							File.WriteAllBytes(path, data);
+						}
+						this.data_thread->percent = (i + 1) * 100 / lines.Count;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				base.BeginInvoke(new Func<string, string, DialogResult>(MessageBox.Show), "The update failed: " + url + "\n" + ex.Message, "Infinity");
+			}
+			this.data_thread->finished = 1;
+		}
+		
+		private static string md5(string path)
+		{
+			using (MD5 md5 = MD5.Create())
+			{
+				using (FileStream fileStream = File.OpenRead(path))
+				{
+					return BitConverter.ToString(md5.ComputeHash(fileStream)).Replace("-", "");
+				}
+			}
 		}
 		
 		private void pn_account_Click(object sender, EventArgs e)

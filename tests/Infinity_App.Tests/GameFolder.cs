@@ -8,12 +8,12 @@ namespace ZENVALIX.Tests
 	{
 		private readonly string previous = Environment.CurrentDirectory;
 
-		public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+		public readonly string FolderPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
 		public GameFolder()
 		{
-			Directory.CreateDirectory(Path);
-			Environment.CurrentDirectory = Path;
+			Directory.CreateDirectory(FolderPath);
+			Environment.CurrentDirectory = FolderPath;
 		}
 
 		public string Config
@@ -24,7 +24,7 @@ namespace ZENVALIX.Tests
 		public void Dispose()
 		{
 			Environment.CurrentDirectory = previous;
-			Directory.Delete(Path, true);
+			Directory.Delete(FolderPath, true);
 		}
 	}
 }

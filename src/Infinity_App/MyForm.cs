@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.ExceptionServices;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
@@ -368,8 +369,18 @@ namespace ZENVALIX
 			this.startThread();
 		}
 		
+		// Starts the game from the game folder with the saved account, if any, as its two arguments.
 		private void pic_start_Click(object sender, EventArgs e)
 		{
+			Dictionary<string, string> config = ConfigIni.Read();
+			string login;
+			string password;
+			string arguments = "";
+			if (config.TryGetValue("Login", out login) && config.TryGetValue("Password", out password))
+			{
+				arguments = "\"" + login + "\" \"" + password + "\"";
+			}
+			Process.Start(new ProcessStartInfo(ConfigurationManager.AppSettings["Game"], arguments));
 		}
 		
 		private void pic_scan_Click(object sender, EventArgs e)
@@ -404,10 +415,25 @@ namespace ZENVALIX
 		
 		private void pic_donation_Click(object sender, EventArgs e)
 		{
+			this.openPage(ConfigurationManager.AppSettings["DonationUrl"]);
 		}
 		
 		private void pic_register_Click(object sender, EventArgs e)
 		{
+			this.openPage(ConfigurationManager.AppSettings["RegisterUrl"]);
+		}
+		
+		// Opens the page in the default browser; where the system can't (Mono on Linux), says so.
+		private void openPage(string url)
+		{
+			try
+			{
+				Process.Start(url);
+			}
+			catch (Win32Exception ex)
+			{
+				MessageBox.Show("The page could not be opened: " + url + "\n" + ex.Message, "Infinity");
+			}
 		}
 		
 		private void startThread()

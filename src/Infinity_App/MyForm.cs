@@ -499,11 +499,11 @@ namespace ZENVALIX
 		
 		private static string md5(string path)
 		{
-			using (MD5 md5 = MD5.Create())
+			using (MD5 hash = MD5.Create())
 			{
 				using (FileStream fileStream = File.OpenRead(path))
 				{
-					return BitConverter.ToString(md5.ComputeHash(fileStream)).Replace("-", "");
+					return BitConverter.ToString(hash.ComputeHash(fileStream)).Replace("-", "");
 				}
 			}
 		}

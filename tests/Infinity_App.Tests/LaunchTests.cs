@@ -54,11 +54,7 @@ namespace ZENVALIX.Tests
 			{
 				accounts.Show();
 				Reach.Control<TextBox>(accounts, "txt_login").Text = "hero";
-				Reach.Answering(box =>
-				{
-					said.Add(box.Text);
-					box.Close();
-				}, () => Reach.Raise(Reach.Control<Button>(accounts, "btn_save"), "OnClick"));
+				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<Button>(accounts, "btn_save"), "OnClick"));
 				Assert.True(accounts.Visible);
 			}
 			Assert.Equal(new[] { "Account" }, said);
@@ -71,11 +67,7 @@ namespace ZENVALIX.Tests
 			List<string> said = new List<string>();
 			using (MyForm form = new MyForm())
 			{
-				Reach.Answering(box =>
-				{
-					said.Add(box.Text);
-					box.Close();
-				}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_register"), "OnClick"));
+				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_register"), "OnClick"));
 			}
 			Assert.Equal(new[] { "Infinity" }, said);
 

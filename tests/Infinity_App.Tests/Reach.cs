@@ -68,5 +68,15 @@ namespace ZENVALIX.Tests
 				action();
 			}
 		}
+
+		// Runs action, closing each message box that opens meanwhile and keeping its caption in said.
+		public static void Dismissing(List<string> said, Action action)
+		{
+			Answering(box =>
+			{
+				said.Add(box.Text);
+				box.Close();
+			}, action);
+		}
 	}
 }

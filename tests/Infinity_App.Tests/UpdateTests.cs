@@ -71,11 +71,7 @@ namespace ZENVALIX.Tests
 			using (MyForm form = new MyForm())
 			{
 				form.Show();
-				Reach.Answering(box =>
-				{
-					said.Add(box.Text);
-					box.Close();
-				}, () => Reach.Until(() => said.Count > 0 && Reach.Control<PictureBox>(form, "pic_start").Visible));
+				Reach.Dismissing(said, () => Reach.Until(() => said.Count > 0 && Reach.Control<PictureBox>(form, "pic_start").Visible));
 				Assert.True(Finished(form));
 			}
 			Assert.Equal(new[] { "Infinity" }, said);

@@ -21,6 +21,11 @@ namespace ZENVALIX
 		
 		public unsafe data_thread_download* data_thread;
 		
+		// The download that ends the update: an earlier one still running goes first, and only the last sets finished.
+		private System.Threading.Thread download;
+		
+		private object downloadLock = new object();
+		
 		public MyForm()
 		{
 			this.MouseOffset = new Point(0, 0);
@@ -449,11 +454,23 @@ namespace ZENVALIX
 			}
 			this.pic_start.Visible = false;
 			this.pic_scan.Visible = false;
-			this.data_thread->percent = 0;
-			this.data_thread->finished = 0;
-			System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(this.downloadThread));
+			System.Threading.Thread previous = this.download;
+			System.Threading.Thread thread = new System.Threading.Thread(() =>
+			{
+				if (previous != null)
+				{
+					previous.Join();
+				}
+				this.downloadThread(patchLists);
+			});
 			thread.IsBackground = true;
-			thread.Start(patchLists);
+			lock (this.downloadLock)
+			{
+				this.download = thread;
+				this.data_thread->percent = 0;
+				this.data_thread->finished = 0;
+			}
+			thread.Start();
 		}
 		
 		// Works through the patch lists on the update server, "<md5>  <path>" a line as md5sum writes them:
@@ -494,7 +511,13 @@ namespace ZENVALIX
 			{
 				base.BeginInvoke(new Func<string, string, DialogResult>(MessageBox.Show), "The update failed: " + url + "\n" + ex.Message, "Infinity");
 			}
-			this.data_thread->finished = 1;
+			lock (this.downloadLock)
+			{
+				if (this.download == System.Threading.Thread.CurrentThread)
+				{
+					this.data_thread->finished = 1;
+				}
+			}
 		}
 		
 		private static string md5(string path)

@@ -13,6 +13,11 @@ namespace ZENVALIX.Tests
 
 		public readonly List<string> Asked = new List<string>();
 
+		// The answer for this path waits until Release is set: a download still running.
+		public string Held;
+
+		public readonly System.Threading.ManualResetEvent Release = new System.Threading.ManualResetEvent(false);
+
 		private readonly HttpListener listener = new HttpListener();
 
 		public PatchServer()
@@ -38,6 +43,10 @@ namespace ZENVALIX.Tests
 			lock (Asked)
 			{
 				Asked.Add(path);
+			}
+			if (path == Held)
+			{
+				Release.WaitOne();
 			}
 			string file = Path.Combine(Folder, path);
 			if (File.Exists(file))

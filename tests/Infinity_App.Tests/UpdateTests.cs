@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -59,6 +60,32 @@ namespace ZENVALIX.Tests
 				}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_opc"), "OnClick"));
 				Reach.Until(() => Finished(form));
 				Assert.Equal(new[] { "dgvoodoo.txt", "dgVoodoo.conf" }, server.Asked);
+				AssertSameAsServed("dgVoodoo.conf");
+			}
+		}
+
+		[Fact]
+		public void OkInOptionsDuringTheUpdateDownloadsAfterItAndShowsStartOnlyWhenBothAreDone()
+		{
+			using (PatchServer server = new PatchServer())
+			using (MyForm form = new MyForm())
+			{
+				server.Held = "data/items.txt";
+				form.Show();
+				Reach.Until(() => server.Asked.Contains("data/items.txt"));
+				Reach.Answering(options =>
+				{
+					Reach.Raise(Reach.Control<PictureBox>(options, "pb_dgvoodoo"), "OnClick");
+					Reach.Raise(Reach.Control<PictureBox>(options, "pb_btn_ok"), "OnClick");
+				}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_opc"), "OnClick"));
+				Stopwatch waited = Stopwatch.StartNew();
+				Reach.Until(() => waited.ElapsedMilliseconds > 1000);
+				Assert.False(Reach.Control<PictureBox>(form, "pic_start").Visible);
+				Assert.DoesNotContain("dgvoodoo.txt", server.Asked);
+
+				server.Release.Set();
+				Reach.Until(() => Finished(form) && Reach.Control<PictureBox>(form, "pic_start").Visible);
+				AssertSameAsServed("data/items.txt");
 				AssertSameAsServed("dgVoodoo.conf");
 			}
 		}

@@ -385,7 +385,14 @@ namespace ZENVALIX
 			{
 				arguments = "\"" + login + "\" \"" + password + "\"";
 			}
-			Process.Start(new ProcessStartInfo(ConfigurationManager.AppSettings["Game"], arguments));
+			try
+			{
+				Process.Start(new ProcessStartInfo(ConfigurationManager.AppSettings["Game"], arguments));
+			}
+			catch (Win32Exception ex)
+			{
+				MessageBox.Show("The game could not be started: " + ConfigurationManager.AppSettings["Game"] + "\n" + ex.Message, "Infinity");
+			}
 		}
 		
 		private void pic_scan_Click(object sender, EventArgs e)

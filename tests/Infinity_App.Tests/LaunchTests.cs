@@ -47,6 +47,17 @@ namespace ZENVALIX.Tests
 		}
 
 		[Fact]
+		public void StartWithNoGameInTheFolderSaysSoAndTheLauncherStays()
+		{
+			List<string> said = new List<string>();
+			using (MyForm form = new MyForm())
+			{
+				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_start"), "OnClick"));
+			}
+			Assert.Equal(new[] { "Infinity" }, said);
+		}
+
+		[Fact]
 		public void SaveWithAnEmptyPasswordIsRefusedAndWritesNothing()
 		{
 			List<string> said = new List<string>();

@@ -23,6 +23,17 @@ namespace ZENVALIX.Tests
 			return File.ReadAllLines(path);
 		}
 
+		// Clicks the launcher's control and gives the caption of each message box that it opened.
+		private static List<string> SaidOnClicking(string name)
+		{
+			List<string> said = new List<string>();
+			using (MyForm form = new MyForm())
+			{
+				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<PictureBox>(form, name), "OnClick"));
+			}
+			return said;
+		}
+
 		[Fact]
 		public void StartRunsTheGameWithTheAccountSavedInTheAccountsDialog()
 		{
@@ -49,12 +60,7 @@ namespace ZENVALIX.Tests
 		[Fact]
 		public void StartWithNoGameInTheFolderSaysSoAndTheLauncherStays()
 		{
-			List<string> said = new List<string>();
-			using (MyForm form = new MyForm())
-			{
-				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_start"), "OnClick"));
-			}
-			Assert.Equal(new[] { "Infinity" }, said);
+			Assert.Equal(new[] { "Infinity" }, SaidOnClicking("pic_start"));
 		}
 
 		[Fact]
@@ -75,12 +81,7 @@ namespace ZENVALIX.Tests
 		[Fact]
 		public void DonationAndRegisterEachAskForTheirOwnPageAndSayWhenNothingOpensIt()
 		{
-			List<string> said = new List<string>();
-			using (MyForm form = new MyForm())
-			{
-				Reach.Dismissing(said, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_register"), "OnClick"));
-			}
-			Assert.Equal(new[] { "Infinity" }, said);
+			Assert.Equal(new[] { "Infinity" }, SaidOnClicking("pic_register"));
 
 			// Mono runs a URL as a program found on PATH: a script there stands in for the browser.
 			string browser = Path.Combine(FolderPath, "browser");

@@ -18,6 +18,16 @@ namespace ZENVALIX.Tests
 			Assert.Equal(File.ReadAllBytes(Path.Combine(PatchServer.Folder, path)), File.ReadAllBytes(path));
 		}
 
+		// Opens Options from the launcher, picks dgVoodoo and confirms with OK.
+		private static void ChooseDgVoodooInOptions(MyForm form)
+		{
+			Reach.Answering(options =>
+			{
+				Reach.Raise(Reach.Control<PictureBox>(options, "pb_dgvoodoo"), "OnClick");
+				Reach.Raise(Reach.Control<PictureBox>(options, "pb_btn_ok"), "OnClick");
+			}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_opc"), "OnClick"));
+		}
+
 		[Fact]
 		public unsafe void OpeningDownloadsEveryListedFileAndScanOnlyTheMissingOrChangedOnes()
 		{
@@ -53,11 +63,7 @@ namespace ZENVALIX.Tests
 				form.Show();
 				Reach.Until(() => Finished(form));
 				server.Asked.Clear();
-				Reach.Answering(options =>
-				{
-					Reach.Raise(Reach.Control<PictureBox>(options, "pb_dgvoodoo"), "OnClick");
-					Reach.Raise(Reach.Control<PictureBox>(options, "pb_btn_ok"), "OnClick");
-				}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_opc"), "OnClick"));
+				ChooseDgVoodooInOptions(form);
 				Reach.Until(() => Finished(form));
 				Assert.Equal(new[] { "dgvoodoo.txt", "dgVoodoo.conf" }, server.Asked);
 				AssertSameAsServed("dgVoodoo.conf");
@@ -73,11 +79,7 @@ namespace ZENVALIX.Tests
 				server.Held = "data/items.txt";
 				form.Show();
 				Reach.Until(() => server.Asked.Contains("data/items.txt"));
-				Reach.Answering(options =>
-				{
-					Reach.Raise(Reach.Control<PictureBox>(options, "pb_dgvoodoo"), "OnClick");
-					Reach.Raise(Reach.Control<PictureBox>(options, "pb_btn_ok"), "OnClick");
-				}, () => Reach.Raise(Reach.Control<PictureBox>(form, "pic_opc"), "OnClick"));
+				ChooseDgVoodooInOptions(form);
 				Stopwatch waited = Stopwatch.StartNew();
 				Reach.Until(() => waited.ElapsedMilliseconds > 1000);
 				Assert.False(Reach.Control<PictureBox>(form, "pic_start").Visible);

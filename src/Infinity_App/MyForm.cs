@@ -45,9 +45,9 @@ namespace ZENVALIX
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -94,12 +94,11 @@ namespace ZENVALIX
 		
 		private void DisposeComponents()
 		{
-			IContainer container = this.components;
-			if (container == null)
+			if (this.components == null)
 			{
 				return;
 			}
-			container.Dispose();
+			this.components.Dispose();
 		}
 		
 		private void InitializeComponent()
@@ -151,7 +150,7 @@ namespace ZENVALIX
 			this.pic_donation.TabStop = false;
 			this.pic_donation.Click += new EventHandler(this.pic_donation_Click);
 			this.pic_donation.MouseLeave += new EventHandler(this.pic_donation_MouseLeave);
-			this.pic_donation.MouseHover += new EventHandler(this.pictureBox2_MouseHover);
+			this.pic_donation.MouseHover += new EventHandler(this.pic_donation_MouseHover);
 			this.pic_scan.BackColor = Color.Transparent;
 			this.pic_scan.Image = (Image)componentResourceManager.GetObject("pic_scan.Image");
 			this.pic_scan.Location = new Point(458, 530);
@@ -289,15 +288,12 @@ namespace ZENVALIX
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				int num = base.Left - this.MouseOffset.X;
-				base.Left = e.X + num;
-				int num2 = base.Top - this.MouseOffset.Y;
-				base.Top = e.Y + num2;
-				return;
+				base.Left += e.X - this.MouseOffset.X;
+				base.Top += e.Y - this.MouseOffset.Y;
 			}
 		}
 		
-		private void pictureBox2_MouseHover(object sender, EventArgs e)
+		private void pic_donation_MouseHover(object sender, EventArgs e)
 		{
 			this.pic_donation.Image = this.img_donation.Images[0];
 		}
@@ -349,19 +345,17 @@ namespace ZENVALIX
 		
 		private unsafe void timer1_Tick(object sender, EventArgs e)
 		{
-			data_thread_download* ptr = this.data_thread;
-			if (ptr != null)
+			if (this.data_thread != null)
 			{
-				long num = (long)(*(int*)ptr) * 284L / 100L;
 				if (this.pc_load.Size.Width <= 284)
 				{
-					this.pc_load.Size = new Size((int)num, 18);
+					this.pc_load.Size = new Size(this.data_thread->percent * 284 / 100, 18);
 				}
 				else
 				{
 					this.pc_load.Size = new Size(0, 18);
 				}
-				if (*(byte*)((IntPtr)this.data_thread + 4) != 0)
+				if (this.data_thread->finished != 0)
 				{
 					this.pic_start.Visible = true;
 					this.pic_scan.Visible = true;
@@ -482,7 +476,7 @@ namespace ZENVALIX
 		
 		// Works through the patch lists on the update server, "<md5>  <path>" a line as md5sum writes them:
 		// a listed file that the game folder lacks, or whose MD5 differs, is downloaded again.
-		private unsafe void downloadThread(object patchLists)
+		private unsafe void downloadThread(string[] patchLists)
 		{
 			string patchUrl = ConfigurationManager.AppSettings["PatchUrl"];
 			string url = null;
@@ -491,7 +485,7 @@ namespace ZENVALIX
 				using (WebClient webClient = new WebClient())
 				{
 					List<string> lines = new List<string>();
-					foreach (string patchList in (string[])patchLists)
+					foreach (string patchList in patchLists)
 					{
 						url = patchUrl + patchList;
 						lines.AddRange(webClient.DownloadString(url).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));

@@ -75,7 +75,7 @@ namespace ZENVALIX
         public bool GetAMD = false;
         private Button btn_remove;
         private Button btn_dx_voodoo;
-        private Button btn_dx_ADM;
+        private Button btn_dx_AMD;
         private ImageList btn_video_il;
         private ImageList btn_audio_il;
         private ImageList btn_graphic;
@@ -86,7 +86,7 @@ namespace ZENVALIX
         private TabControl tabControl1;
         private TabPage tabPage1;
         private Label label2;
-        private ComboBox combo_frameHate;
+        private ComboBox combo_frameRate;
         private Button btn_high;
         private Button btn_normal;
         private Button btn_qt_low;
@@ -122,7 +122,7 @@ namespace ZENVALIX
 			this.tabPage1 = new System.Windows.Forms.TabPage();
 			this.cb_bordeless = new System.Windows.Forms.CheckBox();
 			this.label2 = new System.Windows.Forms.Label();
-			this.combo_frameHate = new System.Windows.Forms.ComboBox();
+			this.combo_frameRate = new System.Windows.Forms.ComboBox();
 			this.btn_high = new System.Windows.Forms.Button();
 			this.btn_normal = new System.Windows.Forms.Button();
 			this.btn_qt_low = new System.Windows.Forms.Button();
@@ -130,7 +130,7 @@ namespace ZENVALIX
 			this.tabPage3 = new System.Windows.Forms.TabPage();
 			this.btn_remove = new System.Windows.Forms.Button();
 			this.btn_dx_voodoo = new System.Windows.Forms.Button();
-			this.btn_dx_ADM = new System.Windows.Forms.Button();
+			this.btn_dx_AMD = new System.Windows.Forms.Button();
 			this.btn_cancel_il = new System.Windows.Forms.ImageList(this.components);
 			this.btn_ok_il = new System.Windows.Forms.ImageList(this.components);
 			this.btn_default_il = new System.Windows.Forms.ImageList(this.components);
@@ -235,7 +235,7 @@ namespace ZENVALIX
 			// 
 			this.tabPage1.Controls.Add(this.cb_bordeless);
 			this.tabPage1.Controls.Add(this.label2);
-			this.tabPage1.Controls.Add(this.combo_frameHate);
+			this.tabPage1.Controls.Add(this.combo_frameRate);
 			this.tabPage1.Controls.Add(this.btn_high);
 			this.tabPage1.Controls.Add(this.btn_normal);
 			this.tabPage1.Controls.Add(this.btn_qt_low);
@@ -269,10 +269,10 @@ namespace ZENVALIX
 			this.label2.TabIndex = 30;
 			this.label2.Text = "HZ:";
 			// 
-			// combo_frameHate
+			// combo_frameRate
 			// 
-			this.combo_frameHate.FormattingEnabled = true;
-			this.combo_frameHate.Items.AddRange(new object[] {
+			this.combo_frameRate.FormattingEnabled = true;
+			this.combo_frameRate.Items.AddRange(new object[] {
             "50",
             "59",
             "60",
@@ -284,12 +284,12 @@ namespace ZENVALIX
             "200",
             "240",
             "360"});
-			this.combo_frameHate.Location = new System.Drawing.Point(130, 459);
-			this.combo_frameHate.Name = "combo_frameHate";
-			this.combo_frameHate.Size = new System.Drawing.Size(159, 21);
-			this.combo_frameHate.TabIndex = 29;
-			this.combo_frameHate.Text = "60";
-			this.combo_frameHate.SelectedIndexChanged += new System.EventHandler(this.combo_frameHate_SelectedIndexChanged);
+			this.combo_frameRate.Location = new System.Drawing.Point(130, 459);
+			this.combo_frameRate.Name = "combo_frameRate";
+			this.combo_frameRate.Size = new System.Drawing.Size(159, 21);
+			this.combo_frameRate.TabIndex = 29;
+			this.combo_frameRate.Text = "60";
+			this.combo_frameRate.SelectedIndexChanged += new System.EventHandler(this.combo_frameRate_SelectedIndexChanged);
 			// 
 			// btn_high
 			// 
@@ -335,7 +335,7 @@ namespace ZENVALIX
 			// 
 			this.tabPage3.Controls.Add(this.btn_remove);
 			this.tabPage3.Controls.Add(this.btn_dx_voodoo);
-			this.tabPage3.Controls.Add(this.btn_dx_ADM);
+			this.tabPage3.Controls.Add(this.btn_dx_AMD);
 			this.tabPage3.Location = new System.Drawing.Point(4, 22);
 			this.tabPage3.Name = "tabPage3";
 			this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
@@ -365,15 +365,15 @@ namespace ZENVALIX
 			this.btn_dx_voodoo.UseVisualStyleBackColor = true;
 			this.btn_dx_voodoo.Click += new System.EventHandler(this.btn_dx_voodoo_Click_1);
 			// 
-			// btn_dx_ADM
+			// btn_dx_AMD
 			// 
-			this.btn_dx_ADM.Location = new System.Drawing.Point(6, 189);
-			this.btn_dx_ADM.Name = "btn_dx_ADM";
-			this.btn_dx_ADM.Size = new System.Drawing.Size(347, 23);
-			this.btn_dx_ADM.TabIndex = 8;
-			this.btn_dx_ADM.Text = "Better Perfomace for AMD drivers";
-			this.btn_dx_ADM.UseVisualStyleBackColor = true;
-			this.btn_dx_ADM.Click += new System.EventHandler(this.btn_dx_ADM_Click);
+			this.btn_dx_AMD.Location = new System.Drawing.Point(6, 189);
+			this.btn_dx_AMD.Name = "btn_dx_AMD";
+			this.btn_dx_AMD.Size = new System.Drawing.Size(347, 23);
+			this.btn_dx_AMD.TabIndex = 8;
+			this.btn_dx_AMD.Text = "Better Perfomace for AMD drivers";
+			this.btn_dx_AMD.UseVisualStyleBackColor = true;
+			this.btn_dx_AMD.Click += new System.EventHandler(this.btn_dx_AMD_Click);
 			// 
 			// btn_cancel_il
 			// 
@@ -1178,9 +1178,9 @@ namespace ZENVALIX
             settings["FPS"] = combo_fps.Text;
         }
 
-        private void combo_frameHate_SelectedIndexChanged(object sender, EventArgs e)
+        private void combo_frameRate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            settings["HZ"] = combo_frameHate.Text;
+            settings["HZ"] = combo_frameRate.Text;
         }
 
         private void track_particulas_Scroll(object sender, EventArgs e)
@@ -1269,7 +1269,7 @@ namespace ZENVALIX
             Dictionary<string, Control> controls = new Dictionary<string, Control>
             {
                 { "Resolution", combo_resolution }, { "Models", combo_models }, { "Flush", combo_flush },
-                { "Shadow", combo_shadow }, { "Texture", combo_texture }, { "FPS", combo_fps }, { "HZ", combo_frameHate },
+                { "Shadow", combo_shadow }, { "Texture", combo_texture }, { "FPS", combo_fps }, { "HZ", combo_frameRate },
                 { "CharacterEffect", track_particulas }, { "ViewRange", track_vision }, { "Character", track_character },
                 { "ShadowType", track_quality }, { "Events", cbox_event }, { "Death", cb_death }, { "WindowMode", cbox_window },
                 { "MusicPlayback", cb_playback }, { "MusicBackground", track_background }, { "Audio", track_audio },
@@ -1635,7 +1635,7 @@ namespace ZENVALIX
             pb_graphicstools.Image = btn_graphic.Images[0];
         }
 
-        private void btn_dx_ADM_Click(object sender, EventArgs e)
+        private void btn_dx_AMD_Click(object sender, EventArgs e)
         {
 
         }
